@@ -1,0 +1,29 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class menu : MonoBehaviour
+{
+	
+	public virtual void Start ()
+	{
+		guiTexture.pixelInset = new Rect(-Screen.width / 9.23f, -Screen.height / 12, Screen.width / 4.615f, Screen.height / 12);
+	}
+	
+	public virtual void Update ()
+	{
+	}
+
+	/// <summary>
+	/// Darkens the button while pressed; release loads the menu scene.
+	/// </summary>
+	public virtual void OnMouseDown()
+	{
+		guiTexture.color = new Color32(79, 79, 79, 128);
+	}
+
+	public virtual void OnMouseUp()
+	{
+		Application.LoadLevel("Menu");
+	}
+}
