@@ -241,8 +241,8 @@ public static class Engine
 	public static int level = -1;
 	public static bool quit;
 	static readonly HashSet<MonoBehaviour> awake = new(), started = new();
-	static readonly List<(MonoBehaviour s, IEnumerator e, float until)> routines = new();
-	static float clock;
+	static readonly List<(MonoBehaviour s, IEnumerator e, double until)> routines = new();
+	static double clock;
 
 	// Empties the scene; the host then makes the objects of scene index.
 	public static void Load(int index)
