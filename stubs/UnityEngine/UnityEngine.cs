@@ -179,7 +179,7 @@ public static class Screen
 	public static int width = 1280, height = 720, sleepTimeout;
 }
 
-public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+public enum TouchPhase { Moved, Stationary, Ended }
 
 public enum KeyCode { None = 0, Escape = 27 }
 
