@@ -3,9 +3,9 @@ using UnityEngine;
 [System.Serializable]
 public class exitt2 : MonoBehaviour {
     /// <summary>
-    /// Integer division truncates before the casts: 1920x1080 gives x -160, width 320, height 90.
+    /// Integer division truncates: 1920x1080 gives x -160, width 320, height 90.
     /// </summary>
-    public void Start() => guiTexture.pixelInset = new Rect((float)(-Screen.width / 12), -Screen.height / 2.25f, (float)(Screen.width / 6), (float)(Screen.height / 12));
-    public void OnMouseDown() => guiTexture.color = (Color)new Color32(79, 79, 79, 128);
+    public void Start() => guiTexture.pixelInset = new Rect(-Screen.width / 12, -Screen.height / 2.25f, Screen.width / 6, Screen.height / 12);
+    public void OnMouseDown() => guiTexture.color = new Color32(79, 79, 79, 128);
     public void OnMouseUp() => Application.Quit();
 }

@@ -23,7 +23,7 @@ public class splash : MonoBehaviour
 		// While wait is between 4 and 2 the image brightens, capped at 150 grey by the next check.
 		if (4 >= wait && wait >= 2)
 		{
-			guiTexture.color = guiTexture.color + (Color)new Color32(2, 2, 2, 0);
+			guiTexture.color = guiTexture.color + new Color32(2, 2, 2, 0);
 		}
 		if (guiTexture.color.r >= 0.6f)
 		{
@@ -32,7 +32,7 @@ public class splash : MonoBehaviour
 		// Once wait reaches 0 it darkens back toward black.
 		if (wait <= 0)
 		{
-			guiTexture.color = guiTexture.color - (Color)new Color32(2, 2, 2, 0);
+			guiTexture.color = guiTexture.color - new Color32(2, 2, 2, 0);
 		}
 		if (guiTexture.color.r <= 0)
 		{
