@@ -22,14 +22,12 @@ public class arabasilen : MonoBehaviour
 	}
 
 	public virtual void OnTriggerEnter(Collider other) {
-    	bool m = true;
-		
 		// Spawned cars carry the "(Clone)" suffix Instantiate adds, so only copies are removed
 		// here.
 		if (other.gameObject.name == "gelenaraba(Clone)")
 			Destroy(other.gameObject);
 			
-		if (other.gameObject.name == "Place" && evsilen== m)
+		if (other.gameObject.name == "Place" && evsilen)
 			Destroy(other.gameObject);
 	}
 	
