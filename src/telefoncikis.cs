@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class telefoncikis : MonoBehaviour
 {
-	public telefoncikis()
-	{
-	}
-
 	public virtual void Start()
 	{
 	}
@@ -21,9 +17,5 @@ public class telefoncikis : MonoBehaviour
 		{
 			Application.Quit();
 		}
-	}
-
-	public virtual void Main()
-	{
 	}
 }
