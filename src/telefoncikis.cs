@@ -10,8 +10,8 @@ public class telefoncikis : MonoBehaviour
 
 	public virtual void Update()
 	{
-		// Reapplied every frame; -1 equals SleepTimeout.NeverSleep, so the screen never dims.
-		Screen.sleepTimeout = -1;
+		// Reapplied every frame, so the screen never dims.
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		// Escape is also what the Android back button reports.
 		if (Input.GetKeyDown(KeyCode.Escape))
 		{

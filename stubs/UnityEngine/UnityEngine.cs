@@ -179,6 +179,11 @@ public static class Screen
 	public static int width = 1280, height = 720, sleepTimeout;
 }
 
+public static class SleepTimeout
+{
+	public const int NeverSleep = -1;
+}
+
 public enum TouchPhase { Moved, Stationary, Ended }
 
 public enum KeyCode { None = 0, Escape = 27 }
